@@ -39,9 +39,9 @@ namespace AppendFileReport
 
             try
             {
-                // Every method builds a fresh client from the same class id rather than sharing
+                // Every method builds a fresh client by the same ProgID rather than sharing
                 // one, so each call owns and releases its own COM references.
-                IdeaClient = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("7B8BD66B-A707-11D2-9414-006067222CF2")));
+                IdeaClient = Microsoft.VisualBasic.Interaction.CreateObject("Idea.IdeaClient");
                 IdeaClient.RunThroughVisualScript = true;
                 ProjectManagement = IdeaClient.ProjectManagement();
                 MainDatabase = ProjectManagement.Databases();
@@ -105,7 +105,7 @@ namespace AppendFileReport
 
             try
             {
-                IdeaClient = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("7B8BD66B-A707-11D2-9414-006067222CF2")));
+                IdeaClient = Microsoft.VisualBasic.Interaction.CreateObject("Idea.IdeaClient");
                 IdeaClient.RunThroughVisualScript = true;
                 IdeaDatabase = IdeaClient.OpenDatabase(Values.OriginalDatabase + Values.IdeaExtension);
                 IdeaTableDef = IdeaDatabase.TableDef();
@@ -286,7 +286,7 @@ namespace AppendFileReport
 
                     try
                     {
-                        IdeaClient = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("7B8BD66B-A707-11D2-9414-006067222CF2")));
+                        IdeaClient = Microsoft.VisualBasic.Interaction.CreateObject("Idea.IdeaClient");
                         // Opens Values.PrimaryFileName exactly as stored, without adding
                         // Values.IdeaExtension as GetFields does.
                         IdeaDatabase = IdeaClient.OpenDatabase(Values.PrimaryFileName);
@@ -353,7 +353,7 @@ namespace AppendFileReport
 
             try
             {
-                IdeaClient = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("7B8BD66B-A707-11D2-9414-006067222CF2")));
+                IdeaClient = Microsoft.VisualBasic.Interaction.CreateObject("Idea.IdeaClient");
                 IdeaDatabase = IdeaClient.OpenDatabase(dbName);
 
                 IdeaTableDef = IdeaDatabase.TableDef();
@@ -413,7 +413,7 @@ namespace AppendFileReport
 
             try
             {
-                IdeaClient = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("7B8BD66B-A707-11D2-9414-006067222CF2")));
+                IdeaClient = Microsoft.VisualBasic.Interaction.CreateObject("Idea.IdeaClient");
                 UtilityCasewareIdea.ShowWindow();
                 IdeaCommonDialogs = IdeaClient.CommonDialogs();
 

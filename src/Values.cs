@@ -52,5 +52,16 @@ namespace AppendFileReport
         public static string PrimaryFileName;
         public static string OutputAppendFileName;
         public static string OutputReportFileName;
+
+        public static List<FieldType> ChosenFieldTypeList = new List<FieldType>();
+        public static string UniqueFileList = "";
+
+        /// <summary>
+        /// The text of the box that offers the report Start has written.
+        /// </summary>
+        public static string ToMessageBox
+        {
+            get { return OutputReportFileName; }
+        }
     }
 }
