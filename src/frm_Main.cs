@@ -334,6 +334,8 @@ namespace AppendFileReport
             if (temp != "") {
                 lblPleaseChoosePrimaryFile.Visible = false;
                 primaryDB.PrimaryDataBase = temp;
+                // Mono's BindingSource does not pass PrimaryDB's PropertyChanged on to the label.
+                bindingSource1.ResetBindings(false);
             }
             WindowState = FormWindowState.Normal;
 
