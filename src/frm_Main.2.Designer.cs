@@ -142,6 +142,7 @@ namespace AppendFileReport
             // rb_Append
             // 
             resources.ApplyResources(this.rb_Append, "rb_Append");
+            this.rb_Append.AutoCheck = false;
             this.rb_Append.Name = "rb_Append";
             this.rb_Append.TabStop = true;
             this.rb_Append.UseVisualStyleBackColor = true;

@@ -128,6 +128,7 @@ namespace AppendFileReport
             // calls need. Binding a non-empty list selects its first entry, which raises
             // SelectedIndexChanged and loads that table's fields.
             cb_PrimaryDB.DataSource = Macro.GetDatabases();
+            cb_OtherDB.DataSource = cb_PrimaryDB.DataSource;
 
             // Appended to the text set by the designer.
             lblSaveToDirectory.Text += UtilityCasewareIdea.GetProjectDirectory() + "RESULTS.ILB";
@@ -366,7 +367,7 @@ namespace AppendFileReport
         }
 
         /// <summary>
-        /// When the dialog returns a path, it is put into cb_OtherDB and the same message is shown;
+        /// When the dialog returns a path, its table is chosen in cb_OtherDB and the same message is shown;
         /// an empty result changes nothing.
         /// </summary>
         private void btn_ChooseOtherDB_Click(object sender, EventArgs e)
@@ -375,7 +376,7 @@ namespace AppendFileReport
 
             if (primaryDB != "")
             {
-                cb_OtherDB.Text = primaryDB;
+                cb_OtherDB.Text = System.IO.Path.GetFileNameWithoutExtension(primaryDB);
 
                 MessageBox.Show("לא ניתן להוסיף את אותו דטהבייס - יש להשתמש בכפתור 'הוסף' במקום");
             }
@@ -387,6 +388,9 @@ namespace AppendFileReport
         /// </summary>
         private void btn_Register_Click(object sender, EventArgs e)
         {
+            cb_PrimaryDB.SelectedIndex = -1;
+            cb_OtherDB.SelectedIndex = -1;
+            // Under Mono a bound combo first returns to its list's position; the second time it clears.
             cb_PrimaryDB.SelectedIndex = -1;
             cb_OtherDB.SelectedIndex = -1;
             rb_ChooseDBMultiple.Checked = false;
