@@ -10,17 +10,13 @@ namespace AppendFileReport.Tests
 {
     public class Program1Tests
     {
-        const string Sales = "Customer:Character\tAmount:Numeric\nAcme\t12\n";
-        const string Sales2 = "Customer:Character\tAmount:Numeric\nGlobex\t7\n";
-        const string Returns = "Customer:Character\tAmount:Character\tReason:Character\nAcme\t-1\tbad\n";
-
         /// <summary>
         /// The window of a project of Sales, Sales2 and Returns with Sales open in IDEA, once its
         /// list is filled.
         /// </summary>
         static frm_Main Window(out string dir)
         {
-            dir = Ui.Project("Sales.IMD", Sales, "Sales2.IMD", Sales2, "Returns.IMD", Returns);
+            dir = Ui.Project("Sales.IMD", Tables.Sales, "Sales2.IMD", Tables.Sales2, "Returns.IMD", Tables.Returns);
             new Idea.IdeaClient().OpenDatabase("Sales");
             return Loaded();
         }
@@ -53,7 +49,7 @@ namespace AppendFileReport.Tests
         [Fact]
         public void LoadPreselectsTheOpenDatabaseAndListsTheProject()
         {
-            Ui.Project("Sales.IMD", Sales, "Returns.IDM", Returns, "~Sales.IMD", Sales);
+            Ui.Project("Sales.IMD", Tables.Sales, "Returns.IDM", Tables.Returns, "~Sales.IMD", Tables.Sales);
             new Idea.IdeaClient().OpenDatabase("Sales");
             Ui.Run(() =>
             {
@@ -69,7 +65,7 @@ namespace AppendFileReport.Tests
         [Fact]
         public void LoadWithNoOpenDatabaseKeepsThePleaseChooseLabel()
         {
-            Ui.Project("Sales.IMD", Sales);
+            Ui.Project("Sales.IMD", Tables.Sales);
             Ui.Run(() =>
             {
                 frm_Main form = Loaded();
@@ -156,7 +152,7 @@ namespace AppendFileReport.Tests
         [Fact]
         public void RunRefusesMissingInputInOneBoxAndRunsNothing()
         {
-            string dir = Ui.Project("Sales.IMD", Sales);
+            string dir = Ui.Project("Sales.IMD", Tables.Sales);
             using (Boxes boxes = new Boxes())
             {
                 Ui.Run(() =>
@@ -204,7 +200,7 @@ namespace AppendFileReport.Tests
                 Ui.Run(() =>
                 {
                     frm_Main form = Window(out dir);
-                    File.WriteAllText(dir + "Joined.IMD", Sales);
+                    File.WriteAllText(dir + "Joined.IMD", Tables.Sales);
                     Run(form, null, "Sales2");
                     Assert.Equal(4, Directory.GetFiles(dir, "*.IMD").Length);
                     Run(form, "Joined");
@@ -220,21 +216,21 @@ namespace AppendFileReport.Tests
         [Fact]
         public void ScreenshotModeDrawsTheWindowAndEndsTheProgram()
         {
-            Ui.Project("Sales.IMD", Sales);
+            Ui.Project("Sales.IMD", Tables.Sales);
             Assert.Equal(0, Child.Start(new System.Uri(typeof(frm_Main).Assembly.CodeBase).LocalPath, "shot", "True"));
         }
 
         [Fact]
         public void CancelEndsTheProcessWithExitCode1()
         {
-            Ui.Project("Sales.IMD", Sales);
+            Ui.Project("Sales.IMD", Tables.Sales);
             Assert.Equal(1, Child.Start(new System.Uri(typeof(Child).Assembly.CodeBase).LocalPath));
         }
 
         [Fact]
         public void StartFlagsEachKindOfMismatchAndAppendsOnlyWhenClean()
         {
-            string dir = Ui.Project("Sales.IMD", Sales, "Extra.IMD", "Customer:Character\tNote:Character\nX\ty\n",
+            string dir = Ui.Project("Sales.IMD", Tables.Sales, "Extra.IMD", "Customer:Character\tNote:Character\nX\ty\n",
                 "Typed.IMD", "Amount:Character\n1\n", "Short.IMD", "Customer:Character\nZ\n");
             using (Boxes boxes = new Boxes())
             {
@@ -261,12 +257,12 @@ namespace AppendFileReport.Tests
         [Fact]
         public void GetDatabasesCutsTheExtensionSkipsTildesAndRecordsTheLastEncoding()
         {
-            Ui.Project("A.IDM", Sales, "B~copy.IMD", Sales);
+            Ui.Project("A.IDM", Tables.Sales, "B~copy.IMD", Tables.Sales);
             Assert.Equal(new[] { "A" }, Macro.GetDatabases());
             Assert.Equal(".imd", Values.IdeaExtension);
             Assert.Same(Encoding.Default, Values.Encoding);
 
-            Ui.Project("A.IMD", Sales, "b.idm", Sales);
+            Ui.Project("A.IMD", Tables.Sales, "b.idm", Tables.Sales);
             Assert.Equal(new[] { "A", "b" }, Macro.GetDatabases());
             Assert.Equal(".idm", Values.IdeaExtension);
             Assert.Same(Encoding.Unicode, Values.Encoding);

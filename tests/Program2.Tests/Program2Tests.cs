@@ -10,16 +10,12 @@ namespace AppendFileReport.Tests
 {
     public class Program2Tests
     {
-        const string Sales = "Customer:Character\tAmount:Numeric\nAcme\t12\n";
-        const string Sales2 = "Customer:Character\tAmount:Numeric\nGlobex\t7\n";
-        const string Returns = "Customer:Character\tAmount:Character\tReason:Character\nAcme\t-1\tbad\n";
-
         /// <summary>
         /// The window on a project of Returns, Sales and Sales2.
         /// </summary>
         static frm_Main Window(out string dir)
         {
-            dir = Ui.Project("Sales.IMD", Sales, "Sales2.IMD", Sales2, "Returns.IMD", Returns);
+            dir = Ui.Project("Sales.IMD", Tables.Sales, "Sales2.IMD", Tables.Sales2, "Returns.IMD", Tables.Returns);
             return (frm_Main)Ui.Open(new frm_Main());
         }
 

@@ -14,6 +14,16 @@ using Xunit;
 
 namespace AppendFileReport.Tests
 {
+    /// <summary>
+    /// Databases of the stand-in's format: Sales2 matches Sales, Returns differs from it.
+    /// </summary>
+    static class Tables
+    {
+        public const string Sales = "Customer:Character\tAmount:Numeric\nAcme\t12\n";
+        public const string Sales2 = "Customer:Character\tAmount:Numeric\nGlobex\t7\n";
+        public const string Returns = "Customer:Character\tAmount:Character\tReason:Character\nAcme\t-1\tbad\n";
+    }
+
     static class Ui
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
