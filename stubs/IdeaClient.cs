@@ -92,8 +92,9 @@ namespace Idea
         /// </summary>
         public string UniqueFileName(string name)
         {
+            string[] files = DatabaseFiles();
             string unique = name;
-            for (int i = 1; DatabaseFiles().Any(f => string.Equals(Path.GetFileNameWithoutExtension(f), unique, StringComparison.OrdinalIgnoreCase)); i++)
+            for (int i = 1; files.Any(f => string.Equals(Path.GetFileNameWithoutExtension(f), unique, StringComparison.OrdinalIgnoreCase)); i++)
             {
                 unique = name + i;
             }
@@ -139,6 +140,7 @@ namespace Idea
 
     public class Database
     {
+        internal readonly string Header;
         internal readonly Field[] Fields;
         internal readonly List<string[]> Records;
 
@@ -146,7 +148,8 @@ namespace Idea
         {
             Name = path;
             string[] lines = File.ReadAllLines(path);
-            Fields = lines[0].Split('\t').Select(definition => new Field(definition)).ToArray();
+            Header = lines[0];
+            Fields = Header.Split('\t').Select(definition => new Field(definition)).ToArray();
             Records = lines.Skip(1).Select(line => line.Split('\t')).ToList();
         }
 
@@ -232,7 +235,7 @@ namespace Idea
         {
             Database primary = databases[0];
             if (!Path.HasExtension(output)) output += Path.GetExtension(primary.Name);
-            List<string> lines = new List<string> { File.ReadLines(primary.Name).First() };
+            List<string> lines = new List<string> { primary.Header };
             foreach (Database database in databases)
             {
                 List<string> names = database.Fields.Select(f => f.name).ToList();

@@ -26,7 +26,7 @@ namespace AppendFileReport.Tests
 
     static class Ui
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
         /// Writes a new project folder of databases (name, then its lines) and points the stand-in at it.
@@ -125,7 +125,7 @@ namespace AppendFileReport.Tests
     /// </summary>
     sealed class Boxes : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        const BindingFlags Any = Ui.Any;
         public readonly List<string> Texts = new List<string>();
         public readonly List<string> Captions = new List<string>();
         public DialogResult Answer = DialogResult.OK;
