@@ -285,12 +285,12 @@ namespace AppendFileReport
         }
 
         /// <summary>
-        /// ItemCheck fires before the item's state changes, so the CheckedItems.Count read by
-        /// UpdateClbLabel is still the count before this change.
+        /// ItemCheck fires before the item's state changes, so the label is updated once the
+        /// change is done and CheckedItems.Count includes it.
         /// </summary>
         private void clbFieldsDB_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            UpdateClbLabel();
+            BeginInvoke(new Action(UpdateClbLabel));
         }
 
         /// <summary>

@@ -91,16 +91,17 @@ namespace AppendFileReport.Tests
                 Label label = Get<Label>(form, "lblReadPrimaryFields");
                 Get<CheckBox>(form, "cbSelectAllFields").Checked = true;
                 Assert.Equal(Enumerable.Range(0, 25), list.CheckedIndices.Cast<int>());
+                Application.DoEvents();
+                Assert.Equal("Read Primary Field Names - 25", label.Text);
+                list.SetItemChecked(3, false);
+                Application.DoEvents();
+                Assert.Equal("Read Primary Field Names - 24", label.Text);
+                Assert.Equal(Color.Black, label.ForeColor);
                 Get<CheckBox>(form, "cbSelectAllFields").Checked = false;
                 Assert.Empty(list.CheckedIndices);
-
-                // ItemCheck runs before the change, so the label counts the fields checked before it.
-                list.SetItemChecked(3, true);
+                Application.DoEvents();
                 Assert.Equal("Read Primary Field Names - 0", label.Text);
                 Assert.Equal(Color.Red, label.ForeColor);
-                list.SetItemChecked(4, true);
-                Assert.Equal("Read Primary Field Names - 1", label.Text);
-                Assert.Equal(Color.Black, label.ForeColor);
                 form.Close();
             });
         }
