@@ -2,9 +2,10 @@
  * Main window that collects the primary table, the tables to compare against it, the output name
  * and the options, then stores them in Values and calls Macro.Start. Loading fills the primary
  * list from Macro.GetDatabases. Choosing a primary table reads its fields through Macro.GetFields
- * and fills the field list and both unique-field combos from Values.AllFields. OK checks the
- * inputs in a fixed order and stops at the first failure with a message; after Start it offers to
- * open the report if problems were found.
+ * and fills the field list and the unique-field combo from Values.AllFields, and the unique-file
+ * combo with the tables that the primary list holds. OK checks the inputs in a fixed order and
+ * stops at the first failure with a message; after Start it offers to open the report if problems
+ * were found.
  */
 using System;
 using System.Collections.Generic;
@@ -162,9 +163,10 @@ namespace AppendFileReport
         }
 
         /// <summary>
-        /// Resets every field-dependent control for the newly chosen table. OriginalDatabase must
-        /// be set before GetFields, because that is the table it opens. AllFields is read only
-        /// after GetFields, because that call replaces it.
+        /// Resets every field-dependent control for the newly chosen table, and refills the
+        /// unique-file combo with the project's tables. OriginalDatabase must be set before
+        /// GetFields, because that is the table it opens. AllFields is read only after GetFields,
+        /// because that call replaces it.
         /// </summary>
         private void cb_PrimaryDB_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -193,9 +195,9 @@ namespace AppendFileReport
             cb_UniqueFileList.Items.Clear();
             cb_UniqueFileList.Text = "";
 
-            foreach (string field in Values.AllFields)
+            foreach (string table in cb_PrimaryDB.Items)
             {
-                cb_UniqueFileList.Items.Add(field);
+                cb_UniqueFileList.Items.Add(table);
             }
         }
 

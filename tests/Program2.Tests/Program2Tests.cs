@@ -72,7 +72,7 @@ namespace AppendFileReport.Tests
                 Get<ComboBox>(form, "cb_PrimaryDB").Text = "Sales";
                 Assert.Equal(new[] { "Customer", "Amount" }, Get<CheckedListBox>(form, "clbFields").Items.Cast<string>());
                 Assert.Equal(new[] { "Customer", "Amount" }, Items(Get<ComboBox>(form, "cb_Unique")));
-                Assert.Equal(new[] { "Customer", "Amount" }, Items(Get<ComboBox>(form, "cb_UniqueFileList")));
+                Assert.Equal(new[] { "Returns", "Sales", "Sales2" }, Items(Get<ComboBox>(form, "cb_UniqueFileList")));
                 Assert.Equal("Read Primary Field Names - 0", Get<Label>(form, "lblReadPrimaryFields").Text);
                 Assert.Equal(Color.Red, Get<Label>(form, "lblReadPrimaryFields").ForeColor);
                 form.Close();
@@ -218,11 +218,11 @@ namespace AppendFileReport.Tests
             {
                 string dir;
                 frm_Main form = Window(out dir);
-                Values.UniqueFileList = "Amount";
+                Values.UniqueFileList = "Sales2";
                 Get<CheckBox>(form, "cb_UniqueFiles").Checked = true;
                 Assert.True(Get<ComboBox>(form, "cb_UniqueFileList").Visible);
                 Assert.False(Get<ComboBox>(form, "cb_Unique").Visible);
-                Assert.Equal("Amount", Get<ComboBox>(form, "cb_UniqueFileList").Text);
+                Assert.Equal("Sales2", Get<ComboBox>(form, "cb_UniqueFileList").Text);
                 Get<CheckBox>(form, "cb_UniqueFiles").Checked = false;
                 Assert.False(Get<ComboBox>(form, "cb_UniqueFileList").Visible);
                 Assert.True(Get<ComboBox>(form, "cb_Unique").Visible);
@@ -316,6 +316,31 @@ namespace AppendFileReport.Tests
             }
             Assert.Equal(new[] { "Customer:Character\tAmount:Numeric", "Acme\t12", "Globex\t7" }, File.ReadAllLines(dir + "Out.IMD"));
             Assert.Empty(Directory.GetFiles(dir + "Results.ilb"));
+        }
+
+        [Fact]
+        public void OkWithUniqueFilesRunsOnlyWhenTheChosenTableHasTheUniqueField()
+        {
+            string dir = Ui.Project("Sales.IMD", Tables.Sales, "Notes.IMD", "Note:Character\n");
+            using (Boxes boxes = new Boxes())
+            {
+                Ui.Run(() =>
+                {
+                    frm_Main form = (frm_Main)Ui.Open(new frm_Main());
+                    Choose(form, "Sales", "Sales");
+                    Get<RadioButton>(form, "rb_ChooseDBMultiple").Checked = true;
+                    Get<TextBox>(form, "tb_SaveOutput").Text = "Out";
+                    Get<ComboBox>(form, "cb_Unique").Text = "Amount";
+                    Get<CheckBox>(form, "cb_UniqueFiles").Checked = true;
+                    Get<ComboBox>(form, "cb_UniqueFileList").Text = "Notes";
+                    Ui.Click(form, "btnOK");
+                    Get<ComboBox>(form, "cb_UniqueFileList").Text = "Sales";
+                    Ui.Click(form, "btnOK");
+                    form.Close();
+                });
+                Assert.Equal(new[] { "The selected file or field do not exist", "לא נמצאו בעיות" }, boxes.Texts);
+            }
+            Assert.Equal(new[] { "Customer:Character\tAmount:Numeric", "Acme\t12", "Acme\t12" }, File.ReadAllLines(dir + "Out.IMD"));
         }
 
         [Fact]
