@@ -253,9 +253,13 @@ namespace Idea
     {
         /// <summary>
         /// A file dialog on the project folder: the chosen database's full path, or "" when cancelled.
+        /// IDEA shows it on its own thread; here it runs on the thread of the program's windows,
+        /// since Windows Forms under Mono is not safe on two threads at once.
         /// </summary>
         public string FileExplorer()
         {
+            Form window = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (window != null && window.InvokeRequired) return (string)window.Invoke(new Func<string>(FileExplorer));
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.InitialDirectory = new IdeaClient().WorkingDirectory;
