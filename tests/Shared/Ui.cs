@@ -71,6 +71,11 @@ namespace AppendFileReport.Tests
                 {
                     try { body(); }
                     catch (Exception ex) { failure = ex; }
+                    // Windows Forms under Mono leaves some windows undisposed (a file dialog's, a
+                    // box's); their finalizers destroy them, and doing so while this thread draws
+                    // crashes Mono now and then. They are finalized here, while this thread waits.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
                     finished.Set();
                 });
                 finished.Wait();
