@@ -338,7 +338,8 @@ namespace AppendFileReport
         /// Fills dictionary with one entry per field of dbName, mapping its name to 'Character',
         /// 'Numeric', 'Date', 'Time' or 'Unknown'. The checks run in that order, so the first true
         /// flag decides the label. Errors, including Dictionary.Add throwing on a repeated field
-        /// name, are shown in a message box and swallowed, which keeps the entries added so far.
+        /// name, are shown in a message box and set CriticalErrorsFound, which keeps the entries
+        /// added so far and makes Start write the report instead of appending.
         /// </summary>
         static private void GetFileInfo(string dbName, Dictionary<string, string> dictionary)
         {
@@ -389,6 +390,9 @@ namespace AppendFileReport
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                // A table that could not be read in full is a critical problem, so Start does not
+                // append it.
+                Values.CriticalErrorsFound = true;
             }
             finally
             {

@@ -239,11 +239,11 @@ namespace AppendFileReport.Tests
                     Values.PrimaryFileName = dir + "Sales.IMD";
                     Values.DoAppend = true;
                     Values.OutputAppendFileName = "Out";
-                    foreach (string secondary in new[] { "Extra.IMD", "Typed.IMD", "Short.IMD" })
+                    foreach (string secondary in new[] { "Extra.IMD", "Typed.IMD", "Missing.IMD", "Short.IMD" })
                     {
                         Values.SecondryFileNames = new System.Collections.Generic.List<string> { secondary };
                         Macro.Start();
-                        Assert.Equal(secondary == "Typed.IMD", Values.CriticalErrorsFound);
+                        Assert.Equal(secondary == "Typed.IMD" || secondary == "Missing.IMD", Values.CriticalErrorsFound);
                         Assert.Equal(secondary == "Extra.IMD", Values.NonCriticalErrorsFound);
                         Assert.Equal(secondary != "Short.IMD", Values.ProblemsFound);
                         Assert.Equal(secondary == "Short.IMD", File.Exists(dir + "Out.IMD"));
@@ -251,7 +251,7 @@ namespace AppendFileReport.Tests
                 });
             }
             Assert.Equal(new[] { "Customer:Character\tAmount:Numeric", "Acme\t12", "Z\t" }, File.ReadAllLines(dir + "Out.IMD"));
-            Assert.Equal(2, Directory.GetFiles(dir + "Results.ilb").Length);
+            Assert.Equal(3, Directory.GetFiles(dir + "Results.ilb").Length);
         }
 
         [Fact]
