@@ -307,7 +307,7 @@ namespace AppendFileReport
                         IdeaAppendDatabase.PerformTask(saveFileName, "");
 
                         //Step 9: Open database
-                        IdeaClient.OpenDatabase(saveFileName);
+                        Macro.DisposeCom(IdeaClient.OpenDatabase(saveFileName));
                         // Opens the new table and refreshes the host's file explorer so the table
                         // appears there.
                         IdeaClient.RefreshFileExplorer();
@@ -362,6 +362,8 @@ namespace AppendFileReport
 
                 for (int i = 1; i <= recordCount; i++)
                 {
+                    // Releases the previous pass's field; the finally block releases the last one.
+                    DisposeCom(IdeaField);
                     IdeaField = IdeaTableDef.GetFieldAt(i);
                     fieldName = IdeaField.name;
 
