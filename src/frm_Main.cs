@@ -98,6 +98,12 @@ namespace AppendFileReport
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             lbxFilesOut.Items.Clear();
+            // A failure to list the databases is shown, and the list stays empty.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             foreach (string item in Values.DBS)
             {
                 lbxFilesOut.Items.Add(item);
