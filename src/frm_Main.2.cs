@@ -369,8 +369,8 @@ namespace AppendFileReport
         }
 
         /// <summary>
-        /// When the dialog returns a path, its table is chosen in cb_OtherDB and the same message is shown;
-        /// an empty result changes nothing.
+        /// When the dialog returns a path, its table is chosen in cb_OtherDB, and when that is the
+        /// primary table a message points to Add instead; an empty result changes nothing.
         /// </summary>
         private void btn_ChooseOtherDB_Click(object sender, EventArgs e)
         {
@@ -380,7 +380,10 @@ namespace AppendFileReport
             {
                 cb_OtherDB.Text = System.IO.Path.GetFileNameWithoutExtension(primaryDB);
 
-                MessageBox.Show("לא ניתן להוסיף את אותו דטהבייס - יש להשתמש בכפתור 'הוסף' במקום");
+                if (System.IO.Path.GetFileNameWithoutExtension(primaryDB) == cb_PrimaryDB.Text)
+                {
+                    MessageBox.Show("לא ניתן להוסיף את אותו דטהבייס - יש להשתמש בכפתור 'הוסף' במקום");
+                }
             }
         }
 

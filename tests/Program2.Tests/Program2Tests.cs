@@ -186,6 +186,9 @@ namespace AppendFileReport.Tests
                     Ui.Click(form, "btn_ChooseOtherDB");
                     Assert.Equal("Sales2", Get<ComboBox>(form, "cb_OtherDB").Text);
                     Assert.True(Get<RadioButton>(form, "rb_SelectDB").Checked);
+                    Get<ComboBox>(form, "cb_PrimaryDB").Text = "Sales";
+                    boxes.PickFile = dir + "Sales.IMD";
+                    Ui.Click(form, "btn_ChooseOtherDB");
                     form.Close();
                 });
                 Assert.Equal(new[] { "לא ניתן להוסיף את אותו דטהבייס - יש להשתמש בכפתור 'הוסף' במקום" }, boxes.Texts);
