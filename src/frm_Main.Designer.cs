@@ -166,7 +166,7 @@ namespace AppendFileReport
             this.lbxFilesIn.Size = new System.Drawing.Size(244, 290);
             this.lbxFilesIn.Sorted = true;
             this.lbxFilesIn.TabIndex = 1;
-            this.lbxFilesIn.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lbxFilesOut_MouseDoubleClick);
+            this.lbxFilesIn.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lbxFilesIn_MouseDoubleClick);
             // 
             // lbxFilesOut
             // 
@@ -180,7 +180,7 @@ namespace AppendFileReport
             this.lbxFilesOut.Size = new System.Drawing.Size(271, 290);
             this.lbxFilesOut.Sorted = true;
             this.lbxFilesOut.TabIndex = 0;
-            this.lbxFilesOut.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lbxFilesIn_MouseDoubleClick);
+            this.lbxFilesOut.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lbxFilesOut_MouseDoubleClick);
             // 
             // btnReturnSelected
             // 

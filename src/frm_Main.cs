@@ -298,10 +298,9 @@ namespace AppendFileReport
         }
 
         /// <summary>
-        /// The designer wires this handler to lbxFilesOut's double-click, so the index is read from
-        /// lbxFilesOut. The item under the pointer moves to lbxFilesIn.
+        /// Double-clicking an item of lbxFilesOut moves the item under the pointer to lbxFilesIn.
         /// </summary>
-        private void lbxFilesIn_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lbxFilesOut_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int index = this.lbxFilesOut.IndexFromPoint(e.Location);
             if (index != System.Windows.Forms.ListBox.NoMatches)
@@ -313,10 +312,10 @@ namespace AppendFileReport
 
 
         /// <summary>
-        /// Wired to lbxFilesIn's double-click; it moves the item under the pointer back to
+        /// Double-clicking an item of lbxFilesIn moves the item under the pointer back to
         /// lbxFilesOut.
         /// </summary>
-        private void lbxFilesOut_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lbxFilesIn_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int index = this.lbxFilesIn.IndexFromPoint(e.Location);
             if (index != System.Windows.Forms.ListBox.NoMatches)
