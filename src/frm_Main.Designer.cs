@@ -52,7 +52,7 @@ namespace AppendFileReport
             this.label3 = new System.Windows.Forms.Label();
             this.tbAppendFileName = new System.Windows.Forms.TextBox();
             this.cbPerformAppend = new System.Windows.Forms.CheckBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.label4 = new System.Windows.Forms.Label();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.grpAdd.SuspendLayout();
@@ -289,15 +289,15 @@ namespace AppendFileReport
             this.cbPerformAppend.UseVisualStyleBackColor = true;
             this.cbPerformAppend.CheckedChanged += new System.EventHandler(this.cbPerformAppend_CheckedChanged);
             // 
-            // button1
+            // btnCancel
             // 
-            this.button1.Location = new System.Drawing.Point(666, 605);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 26;
-            this.button1.Text = "בטל";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnCancel.Location = new System.Drawing.Point(666, 605);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 26;
+            this.btnCancel.Text = "בטל";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // label4
             // 
@@ -318,7 +318,7 @@ namespace AppendFileReport
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(798, 689);
             this.Controls.Add(this.label4);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnChossePrimaryFile);
             this.Controls.Add(this.cbPerformAppend);
             this.Controls.Add(this.grpbxPerformAppend);
@@ -371,7 +371,7 @@ namespace AppendFileReport
         private System.Windows.Forms.CheckBox cbPerformAppend;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox tbAppendFileName;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnChossePrimaryFile;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lblPleaseChoosePrimaryFile;

@@ -360,7 +360,7 @@ namespace AppendFileReport
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             // Ends the whole process at once with exit code 1, without the form's normal close.
             System.Environment.Exit(1); 

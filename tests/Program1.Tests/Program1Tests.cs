@@ -294,7 +294,7 @@ namespace AppendFileReport.Tests
         {
             try
             {
-                Ui.Click(Ui.Open(new frm_Main()), "button1");
+                Ui.Click(Ui.Open(new frm_Main()), "btnCancel");
             }
             catch (System.Exception ex)
             {
