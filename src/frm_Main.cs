@@ -64,7 +64,7 @@ namespace AppendFileReport
             // stays visible.
             if (temp != "")
             {
-                lblPrimaryFileName.Text = global::System.IO.Path.GetFileName(temp);
+                lblPrimaryFileName.Text = Path.GetFileName(temp);
                 lblPleaseChoosePrimaryFile.Visible = false;
             }
 
@@ -92,7 +92,7 @@ namespace AppendFileReport
         {
             // Runs on a worker thread; the completed handler below runs on the UI thread and
             // copies the result into lbxFilesOut.
-            Values.DBS = AppendFileReport.Macro.GetDatabases();
+            Values.DBS = Macro.GetDatabases();
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -303,7 +303,7 @@ namespace AppendFileReport
         private void lbxFilesOut_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int index = this.lbxFilesOut.IndexFromPoint(e.Location);
-            if (index != System.Windows.Forms.ListBox.NoMatches)
+            if (index != ListBox.NoMatches)
             {
                 this.lbxFilesIn.Items.Add(lbxFilesOut.Items[index]);
                 lbxFilesOut.Items.RemoveAt(index);
@@ -318,7 +318,7 @@ namespace AppendFileReport
         private void lbxFilesIn_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int index = this.lbxFilesIn.IndexFromPoint(e.Location);
-            if (index != System.Windows.Forms.ListBox.NoMatches)
+            if (index != ListBox.NoMatches)
             {
                 this.lbxFilesOut.Items.Add(lbxFilesIn.Items[index]);
                 lbxFilesIn.Items.RemoveAt(index);
@@ -363,7 +363,7 @@ namespace AppendFileReport
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // Ends the whole process at once with exit code 1, without the form's normal close.
-            System.Environment.Exit(1); 
+            Environment.Exit(1);
         }
         
     }
