@@ -59,16 +59,16 @@ namespace AppendFileReport
             // Puts the checkbox on the group box's top edge so it sits where a caption would.
             cbPerformAppend.Location = new Point(grpbxPerformAppend.Location.X + 13, grpbxPerformAppend.Location.Y - 1);
             UtilityCasewareIdea.StartIdea();
-            var temp = UtilityCasewareIdea.GetCurrentDB();
+            var currentDB = UtilityCasewareIdea.GetCurrentDB();
             // An empty string means there is no current database, so the "please choose" label
             // stays visible.
-            if (temp != "")
+            if (currentDB != "")
             {
-                lblPrimaryFileName.Text = Path.GetFileName(temp);
+                lblPrimaryFileName.Text = Path.GetFileName(currentDB);
                 lblPleaseChoosePrimaryFile.Visible = false;
             }
 
-            primaryDB.PrimaryDataBase = temp;
+            primaryDB.PrimaryDataBase = currentDB;
 
             // Element 0 is the executable path, so this needs exactly two arguments with the
             // second equal to "True". The timer then fires after its 1500 ms interval.
@@ -333,12 +333,12 @@ namespace AppendFileReport
             Task<string> task = new Task<string>(Macro.ChoosePrimaryFile);
             WindowState = FormWindowState.Minimized;
             task.Start();
-            string temp = await task;
+            string chosenFile = await task;
             // An empty result keeps the previous primary database; otherwise setting the bound
             // property updates lblPrimaryFileName.
-            if (temp != "") {
+            if (chosenFile != "") {
                 lblPleaseChoosePrimaryFile.Visible = false;
-                primaryDB.PrimaryDataBase = temp;
+                primaryDB.PrimaryDataBase = chosenFile;
                 // Mono's BindingSource does not pass PrimaryDB's PropertyChanged on to the label.
                 bindingSource1.ResetBindings(false);
             }
