@@ -374,13 +374,13 @@ namespace AppendFileReport
         /// </summary>
         private void btn_ChooseOtherDB_Click(object sender, EventArgs e)
         {
-            string primaryDB = Macro.ChoosePrimaryFile();
+            string otherDB = Macro.ChoosePrimaryFile();
 
-            if (primaryDB != "")
+            if (otherDB != "")
             {
-                cb_OtherDB.Text = System.IO.Path.GetFileNameWithoutExtension(primaryDB);
+                cb_OtherDB.Text = System.IO.Path.GetFileNameWithoutExtension(otherDB);
 
-                if (System.IO.Path.GetFileNameWithoutExtension(primaryDB) == cb_PrimaryDB.Text)
+                if (System.IO.Path.GetFileNameWithoutExtension(otherDB) == cb_PrimaryDB.Text)
                 {
                     MessageBox.Show("לא ניתן להוסיף את אותו דטהבייס - יש להשתמש בכפתור 'הוסף' במקום");
                 }
