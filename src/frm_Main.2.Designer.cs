@@ -56,7 +56,7 @@ namespace AppendFileReport
             this.cbSelectAllFields = new System.Windows.Forms.CheckBox();
             this.lblReadPrimaryFields = new System.Windows.Forms.Label();
             this.rb_UniqueFile = new System.Windows.Forms.RadioButton();
-            this.btn_Register = new System.Windows.Forms.Button();
+            this.btn_Clear = new System.Windows.Forms.Button();
             this.cb_UniqueFiles = new System.Windows.Forms.CheckBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -271,12 +271,12 @@ namespace AppendFileReport
             this.rb_UniqueFile.UseVisualStyleBackColor = true;
             this.rb_UniqueFile.CheckedChanged += new System.EventHandler(this.rb_UniqueFile_CheckedChanged);
             // 
-            // btn_Register
+            // btn_Clear
             // 
-            resources.ApplyResources(this.btn_Register, "btn_Register");
-            this.btn_Register.Name = "btn_Register";
-            this.btn_Register.UseVisualStyleBackColor = true;
-            this.btn_Register.Click += new System.EventHandler(this.btn_Register_Click);
+            resources.ApplyResources(this.btn_Clear, "btn_Clear");
+            this.btn_Clear.Name = "btn_Clear";
+            this.btn_Clear.UseVisualStyleBackColor = true;
+            this.btn_Clear.Click += new System.EventHandler(this.btn_Clear_Click);
             // 
             // cb_UniqueFiles
             // 
@@ -316,7 +316,7 @@ namespace AppendFileReport
             this.Controls.Add(this.cb_UniqueFileList);
             this.Controls.Add(this.cb_Unique);
             this.Controls.Add(this.cb_UniqueFiles);
-            this.Controls.Add(this.btn_Register);
+            this.Controls.Add(this.btn_Clear);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.gb_DBtoDB);
             this.Name = "frm_Main";
@@ -355,7 +355,7 @@ namespace AppendFileReport
         private System.Windows.Forms.Button btn_ChooseOtherDB;
         private System.Windows.Forms.ListBox listBox1;
         private System.Windows.Forms.ListBox lb_SelectedDBs;
-        private System.Windows.Forms.Button btn_Register;
+        private System.Windows.Forms.Button btn_Clear;
         private System.Windows.Forms.RadioButton rb_UniqueFile;
         private System.Windows.Forms.CheckBox cb_UniqueFiles;
         private System.Windows.Forms.ComboBox cb_Unique;

@@ -391,7 +391,7 @@ namespace AppendFileReport
         /// Clears both table selections, the mode radio buttons and the list. The field list and
         /// Values are left as they are.
         /// </summary>
-        private void btn_Register_Click(object sender, EventArgs e)
+        private void btn_Clear_Click(object sender, EventArgs e)
         {
             cb_PrimaryDB.SelectedIndex = -1;
             cb_OtherDB.SelectedIndex = -1;

@@ -136,11 +136,11 @@ namespace AppendFileReport.Tests
                 RadioButton append = Get<RadioButton>(form, "rb_Append");
                 ComboBox other = Get<ComboBox>(form, "cb_OtherDB");
 
-                Ui.Click(form, "btn_Register");
+                Ui.Click(form, "btn_Clear");
                 multiple.Checked = true;
                 Assert.True(append.Checked && multiple.Checked);
                 Assert.False(other.Visible);
-                Ui.Click(form, "btn_Register");
+                Ui.Click(form, "btn_Clear");
                 unique.Checked = true;
                 Assert.True(append.Checked && unique.Checked);
                 Assert.True(other.Visible);
@@ -163,7 +163,7 @@ namespace AppendFileReport.Tests
                     frm_Main form = Window(out dir);
                     Choose(form, "Sales", "Sales2", "Sales2", "Returns");
                     Assert.Equal(new[] { "Sales2", "Returns" }, Items(Get<ListBox>(form, "lb_SelectedDBs")));
-                    Ui.Click(form, "btn_Register");
+                    Ui.Click(form, "btn_Clear");
                     Ui.Click(form, "btn_AddDB");
                     Assert.Empty(Get<ListBox>(form, "lb_SelectedDBs").Items);
                     form.Close();
@@ -181,7 +181,7 @@ namespace AppendFileReport.Tests
                 {
                     string dir;
                     frm_Main form = Window(out dir);
-                    Ui.Click(form, "btn_Register");
+                    Ui.Click(form, "btn_Clear");
                     boxes.PickFile = dir + "Sales2.IMD";
                     Ui.Click(form, "btn_ChooseOtherDB");
                     Assert.Equal("Sales2", Get<ComboBox>(form, "cb_OtherDB").Text);
@@ -204,7 +204,7 @@ namespace AppendFileReport.Tests
                 frm_Main form = Window(out dir);
                 Choose(form, "Sales", "Returns");
                 Get<RadioButton>(form, "rb_ChooseDBMultiple").Checked = true;
-                Ui.Click(form, "btn_Register");
+                Ui.Click(form, "btn_Clear");
                 Assert.Equal(-1, Get<ComboBox>(form, "cb_PrimaryDB").SelectedIndex);
                 Assert.Equal(-1, Get<ComboBox>(form, "cb_OtherDB").SelectedIndex);
                 Assert.False(Get<RadioButton>(form, "rb_ChooseDBMultiple").Checked || Get<RadioButton>(form, "rb_SelectDB").Checked
@@ -242,7 +242,7 @@ namespace AppendFileReport.Tests
                 Ui.Run(() =>
                 {
                     frm_Main form = Window(out dir);
-                    Ui.Click(form, "btn_Register");
+                    Ui.Click(form, "btn_Clear");
                     Ui.Click(form, "btnOK");
                     Get<ComboBox>(form, "cb_PrimaryDB").Text = "Sales";
                     Get<RadioButton>(form, "rb_SelectDB").Checked = true;
