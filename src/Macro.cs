@@ -35,7 +35,7 @@ namespace AppendFileReport
             List<string> database_list = new List<string>();
             dynamic IdeaClient = null;
             dynamic ProjectManagement = null;
-            dynamic MainDatabase = null;
+            dynamic ProjectDatabases = null;
 
             try
             {
@@ -44,13 +44,13 @@ namespace AppendFileReport
                 IdeaClient = Microsoft.VisualBasic.Interaction.CreateObject("Idea.IdeaClient");
                 IdeaClient.RunThroughVisualScript = true;
                 ProjectManagement = IdeaClient.ProjectManagement();
-                MainDatabase = ProjectManagement.Databases();
+                ProjectDatabases = ProjectManagement.Databases();
 
                 // Database positions here start at 0, while field positions in GetFields and
                 // GetFileInfo start at 1.
-                for (int i = 0; i < MainDatabase.Count; i++)
+                for (int i = 0; i < ProjectDatabases.Count; i++)
                 {
-                    string dbName = MainDatabase.GetAt(i);
+                    string dbName = ProjectDatabases.GetAt(i);
                     if (dbName.ToLower().EndsWith(".idm"))
                     {
                         Values.IdeaExtension = ".idm";
@@ -82,7 +82,7 @@ namespace AppendFileReport
                 // Runs on success and on failure, so no COM reference outlives the call.
                 Macro.DisposeCom(IdeaClient);
                 Macro.DisposeCom(ProjectManagement);
-                Macro.DisposeCom(MainDatabase);
+                Macro.DisposeCom(ProjectDatabases);
             }
             return database_list;
         }
@@ -347,8 +347,7 @@ namespace AppendFileReport
             dynamic IdeaDatabase = null;
             dynamic IdeaTableDef = null;
             dynamic IdeaField = null;
-            // Holds the number of fields in the table definition.
-            int recordCount = 0;
+            int fieldCount = 0;
 
             string fieldName = "";
 
@@ -358,9 +357,9 @@ namespace AppendFileReport
                 IdeaDatabase = IdeaClient.OpenDatabase(dbName);
 
                 IdeaTableDef = IdeaDatabase.TableDef();
-                recordCount = IdeaTableDef.Count;
+                fieldCount = IdeaTableDef.Count;
 
-                for (int i = 1; i <= recordCount; i++)
+                for (int i = 1; i <= fieldCount; i++)
                 {
                     // Releases the previous pass's field; the finally block releases the last one.
                     DisposeCom(IdeaField);
